@@ -1,0 +1,11 @@
+namespace CustomFilteringColumnWebApplication
+{
+    public partial class _Default
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::Telerik.Web.UI.RadScriptManager RadScriptManager1;
+
+        protected global::Telerik.Web.UI.RadGrid RadGrid1;
+    }
+}
