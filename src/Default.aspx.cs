@@ -14,7 +14,9 @@ namespace CustomFilteringColumnWebApplication
         /// </summary>
         protected void RadGrid1_NeedDataSource(object sender, Telerik.Web.UI.GridNeedDataSourceEventArgs e)
         {
-            RadGrid1.DataSource = "Items";
+            System.Data.DataSet items = new System.Data.DataSet();
+            items.ReadXml(Server.MapPath("~/App_Data/Items.xml"));
+            RadGrid1.DataSource = items.Tables[0];
         }
     }
 }
